@@ -1,0 +1,14 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+using Microsoft.Xna.Framework.Media;
+
+/// <summary>
+/// Declared static with no members, so it can never be instantiated and holds no state.
+/// </summary>
+public static class FloorTileEditor
+{    
+}
