@@ -40,7 +40,7 @@ using Microsoft.Xna.Framework;
 		    Transparent
 	    }
 
-        public MeshPartTag.RenderingType m_RenderingType { get; set; }
+        public RenderingType m_RenderingType { get; set; }
         public CommonEffect m_EffectType { get; set; }
         public bool m_HasTextures{ get; set; }
         public bool m_HairHack{ get; set; }
@@ -49,7 +49,7 @@ using Microsoft.Xna.Framework;
         {
             // New parts draw opaque with the diffuse colour effect and are assumed to carry
             // textures until told otherwise.
-            m_RenderingType = MeshPartTag.RenderingType.Opaque;
+            m_RenderingType = RenderingType.Opaque;
             m_EffectType = CommonEffect.StaticModelDiffuseColour;
             m_HasTextures = true;
             m_HairHack = false;
